@@ -1,0 +1,53 @@
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class LoadingPanel : MonoBehaviour
+{
+    [Header("Loading")]
+    [SerializeField] private Image backgroundImage;
+    [SerializeField] private TMP_Text titleText;
+    [SerializeField] private TMP_Text artistText;
+    [SerializeField] private TMP_Text processText;
+    [SerializeField] private Slider slider;
+
+    [Header("Level")]
+    [SerializeField] private Image normalLevelIcon;
+    [SerializeField] private Image minsuLevelIcon;
+    [SerializeField] private TMP_Text levelText;
+
+
+    [Header("Mode Icon")]
+    [SerializeField] private LevelPanel levelPanel;
+    [SerializeField] private GameObject[] modePanels;
+
+    public void Setup()
+    {
+        var sheet = BundlePackage.user.selectedBundle;
+
+        //bundle & info
+        backgroundImage.sprite = sheet.album;
+        titleText.text = sheet.info.title;
+        artistText.text = sheet.info.artist;
+
+        levelPanel.Setup(sheet.sheet.level);
+
+        //gameMode
+        int modeIndex = (int)BundlePackage.user.selectedBundle.sheet.mode + (BundlePackage.closet.gameMode == GAMEMODE.PLUS ? 4 : 0);
+        for (int i = 0; i < modePanels.Length; i++)
+        {
+            modePanels[i].SetActive(i == modeIndex);
+        }
+    }
+
+    public void ActiveBackground()
+    {
+        backgroundImage.gameObject.SetActive(true);
+    }
+
+    public void UpdateSlider(float value)
+    {
+        slider.value = value;
+        processText.text = $"{Mathf.RoundToInt(value * 100)}%";
+    }
+}
