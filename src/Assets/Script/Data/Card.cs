@@ -1,0 +1,6 @@
+[System.Serializable]
+public class Card
+{
+    public int id;
+    public string name;
+}

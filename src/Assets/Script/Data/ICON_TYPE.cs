@@ -1,0 +1,7 @@
+public enum ICON_TYPE
+{
+    NONE,
+    HIT,
+    SKIN,
+    ICON
+}

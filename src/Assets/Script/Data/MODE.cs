@@ -1,0 +1,7 @@
+public enum MODE
+{
+    KEY4,
+    KEY5,
+    KEY6,
+    KEY8
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class ResourceBundle : MonoBehaviour
+{
+    [SerializeField] private Sprite[] icons;
+    [SerializeField] private GearBundle[] gearBundles;
+    [SerializeField] private Card[] cards;
+
+    public Sprite GetIcon(string type, string id)
+    {
+        return System.Array.Find(icons, icon => icon.name == $"{type}_{id}");
+    }
+
+    public GearBundle GetGearBundle(SKIN_MEMBER id)
+    {
+        return gearBundles[(int)id];
+    }
+
+    public Card GetEquipCard(int index)
+    {
+        return cards[index];
+    }
+
+    public Card GeEquiptCard(int id)
+    {
+        return System.Array.Find(cards, card => card.id == id);
+    }
+}

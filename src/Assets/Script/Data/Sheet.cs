@@ -1,0 +1,5 @@
+public class Sheet
+{
+    public int level;
+    public MODE mode;
+}

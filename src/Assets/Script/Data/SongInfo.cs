@@ -1,0 +1,5 @@
+public class SongInfo
+{
+    public string title;
+    public string artist;
+}

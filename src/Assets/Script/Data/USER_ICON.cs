@@ -1,0 +1,12 @@
+public enum USER_ICON
+{
+    STAR,
+    MOON,
+    SUN,
+    CLOUD,
+    NOTE,
+    HEART,
+    DROP,
+    LEAF,
+    COUNT
+}

@@ -1,0 +1,5 @@
+public class User
+{
+    public SongBundle selectedBundle;
+    public string nickName = "Player";
+}

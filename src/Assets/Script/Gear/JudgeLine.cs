@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class JudgeLine : MonoBehaviour
+{
+    [SerializeField] private GameObject pressEffect;
+
+    public void Press(bool isPress)
+    {
+        pressEffect.SetActive(isPress);
+    }
+}

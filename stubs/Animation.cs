@@ -1,0 +1,36 @@
+// Stand-in for Unity's Animation: plays a clip by name and sends its events to the object when the clip reaches them.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Animation : MonoBehaviour
+    {
+        public List<AnimationClip> clips = new List<AnimationClip>();
+        private AnimationClip playing;
+        private float startTime;
+        private int nextEvent;
+
+        public void AddClip(AnimationClip clip, string newName)
+        {
+            clip.name = newName;
+            clips.Add(clip);
+        }
+
+        public void Play(string animation)
+        {
+            playing = clips.Find(c => c.name == animation);
+            startTime = Time.time;
+            nextEvent = 0;
+        }
+
+        void Update()
+        {
+            while (playing != null && nextEvent < playing.events.Count && Time.time >= startTime + playing.events[nextEvent].time)
+            {
+                foreach (Component component in gameObject.components)
+                    Call(component, playing.events[nextEvent].functionName, null);
+                nextEvent++;
+            }
+        }
+    }
+}

@@ -1,0 +1,92 @@
+// Stand-in for the Unity player, for the host: the scene's roots, the frame step and the printed screen.
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using TMPro;
+using UnityEngine.UI;
+
+namespace UnityEngine
+{
+    public static class Engine
+    {
+        public const float frameTime = 0.05f;
+
+        internal static List<Transform> roots = new List<Transform>();
+        internal static List<(MonoBehaviour target, string method, float time)> invokes = new List<(MonoBehaviour, string, float)>();
+
+        public static void Clear()
+        {
+            roots.Clear();
+            invokes.Clear();
+        }
+
+        public static GameObject Find(string name)
+        {
+            return Objects(true).First(g => g.name == name);
+        }
+
+        public static void Click(string name, string method, string argument)
+        {
+            GameObject target = Find(name);
+            foreach (Object obj in target.components.Prepend<Object>(target).ToList())
+                Object.Call(obj, method, argument);
+        }
+
+        internal static IEnumerable<GameObject> Objects(bool all)
+        {
+            return roots.ToList().SelectMany(r => r.gameObject.Tree(all));
+        }
+
+        public static void Step(params KeyCode[] keys)
+        {
+            Time.time += frameTime;
+            Input.keys = keys;
+            foreach (var invoke in invokes.Where(i => i.time <= Time.time).ToList())
+            {
+                invokes.Remove(invoke);
+                Object.Call(invoke.target, invoke.method, null);
+            }
+            foreach (MonoBehaviour behaviour in Objects(false).SelectMany(g => g.components).OfType<MonoBehaviour>().ToList())
+            {
+                if (!behaviour.gameObject.activeInHierarchy)
+                    continue;
+                if (!behaviour.started)
+                {
+                    behaviour.started = true;
+                    Object.Call(behaviour, "Start", null);
+                }
+                Object.Call(behaviour, "Update", null);
+            }
+        }
+
+        public static string Show()
+        {
+            StringBuilder screen = new StringBuilder();
+            foreach (GameObject root in roots.Select(r => r.gameObject))
+                Print(root, "", screen);
+            return screen.ToString();
+        }
+
+        static void Print(GameObject obj, string indent, StringBuilder screen)
+        {
+            if (!obj.activeSelf)
+                return;
+            screen.Append(indent + obj.name);
+            foreach (Component component in obj.components)
+            {
+                screen.Append(component switch
+                {
+                    TMP_Text text => $" \"{text.text}\"",
+                    TMP_InputField field => $" [{field.text}_]",
+                    Image image when image.enabled => $" <{image.sprite?.name}>" + (image.color.Equals(Color.white) ? "" : " " + image.color),
+                    Toggle toggle => toggle.isOn ? " [x]" : " [ ]",
+                    Slider slider => $" {slider.value}",
+                    _ => ""
+                });
+            }
+            screen.AppendLine();
+            foreach (Transform child in obj.transform.children)
+                Print(child.gameObject, indent + "  ", screen);
+        }
+    }
+}

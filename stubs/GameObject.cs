@@ -1,0 +1,83 @@
+// Stand-in for Unity's GameObject: components, activity with OnEnable/OnDisable, RequireComponent.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public class GameObject : Object
+    {
+        internal List<Component> components = new List<Component>();
+
+        public GameObject(string name)
+        {
+            this.name = name;
+            components.Add(new RectTransform { gameObject = this });
+            Engine.roots.Add(transform);
+        }
+
+        public bool activeSelf { get; private set; } = true;
+        public bool activeInHierarchy { get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
+        public Transform transform { get { return (Transform)components[0]; } }
+
+        public T GetComponent<T>()
+        {
+            return components.OfType<T>().FirstOrDefault();
+        }
+
+        public T AddComponent<T>() where T : Component
+        {
+            return (T)AddComponent(typeof(T));
+        }
+
+        Component AddComponent(Type type)
+        {
+            foreach (RequireComponent require in type.GetCustomAttributes(typeof(RequireComponent), true))
+            {
+                if (!components.Any(require.type.IsInstanceOfType))
+                    AddComponent(require.type);
+            }
+            Component component = (Component)Activator.CreateInstance(type);
+            component.gameObject = this;
+            components.Add(component);
+            if (activeInHierarchy)
+                Call(component, "OnEnable", null);
+            return component;
+        }
+
+        public void SetActive(bool value)
+        {
+            bool wasActive = activeInHierarchy;
+            List<GameObject> tree = Tree(false).ToList();
+            activeSelf = value;
+            if (wasActive != activeInHierarchy)
+                Send(value ? Tree(false).ToList() : tree, value ? "OnEnable" : "OnDisable");
+        }
+
+        internal static void Send(List<GameObject> objects, string message)
+        {
+            foreach (Component component in objects.SelectMany(g => g.components).ToList())
+                Call(component, message, null);
+        }
+
+        internal IEnumerable<GameObject> Tree(bool all)
+        {
+            if (!all && !activeInHierarchy)
+                return Enumerable.Empty<GameObject>();
+            return new[] { this }.Concat(transform.children.ToList().SelectMany(c => c.gameObject.Tree(all)));
+        }
+
+        internal GameObject Copy(Dictionary<object, object> map)
+        {
+            GameObject copy = new GameObject(name) { activeSelf = false };
+            map[this] = copy;
+            map[transform] = copy.transform;
+            foreach (Component component in components.Skip(1))
+                map[component] = copy.AddComponent(component.GetType());
+            foreach (Transform child in transform.children)
+                child.gameObject.Copy(map).transform.SetParent(copy.transform);
+            copy.activeSelf = activeSelf;
+            return copy;
+        }
+    }
+}
