@@ -1,4 +1,4 @@
-// Stand-in for Unity's Animation: plays a clip by name and sends its events to the object when the clip reaches them.
+// Unity stand-in.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -25,7 +25,7 @@ namespace UnityEngine
 
         void Update()
         {
-            while (playing != null && nextEvent < playing.events.Count && Time.time >= startTime + playing.events[nextEvent].time)
+            while (playing != null && nextEvent < playing.events.Length && Time.time >= startTime + playing.events[nextEvent].time)
             {
                 foreach (Component component in gameObject.components)
                     Call(component, playing.events[nextEvent].functionName, null);

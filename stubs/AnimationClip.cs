@@ -1,15 +1,8 @@
-// Stand-in for Unity's AnimationClip: its events in time order.
-using System.Collections.Generic;
-
+// Unity stand-in.
 namespace UnityEngine
 {
     public class AnimationClip : Object
     {
-        internal List<AnimationEvent> events = new List<AnimationEvent>();
-
-        public void AddEvent(AnimationEvent evt)
-        {
-            events.Add(evt);
-        }
+        public AnimationEvent[] events = new AnimationEvent[0];
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Unity's AnimationEvent.
+// Unity stand-in.
 namespace UnityEngine
 {
     public class AnimationEvent

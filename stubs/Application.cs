@@ -1,4 +1,4 @@
-// Stand-in for Unity's Application: the saved-data folder, which a run may point elsewhere.
+// Unity stand-in.
 namespace UnityEngine
 {
     public static class Application

@@ -1,4 +1,4 @@
-// Stand-in for Unity's AudioClip: known by its name.
+// Unity stand-in.
 namespace UnityEngine
 {
     public class AudioClip : Object

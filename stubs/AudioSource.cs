@@ -1,4 +1,4 @@
-// Stand-in for Unity's AudioSource: prints what it plays.
+// Unity stand-in.
 namespace UnityEngine
 {
     public class AudioSource : MonoBehaviour

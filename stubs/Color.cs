@@ -1,4 +1,4 @@
-// Stand-in for Unity's Color.
+// Unity stand-in.
 namespace UnityEngine
 {
     public struct Color
@@ -16,11 +16,6 @@ namespace UnityEngine
             this.g = g;
             this.b = b;
             a = 1f;
-        }
-
-        public override string ToString()
-        {
-            return $"RGBA({r}, {g}, {b}, {a})";
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Unity's Component.
+// Unity stand-in.
 using System.Linq;
 
 namespace UnityEngine
@@ -6,17 +6,11 @@ namespace UnityEngine
     public class Component : Object
     {
         public GameObject gameObject { get; internal set; }
-        public Transform transform { get { return gameObject.transform; } }
+        public Transform transform => gameObject.transform;
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 
-        public T GetComponent<T>()
-        {
-            return gameObject.GetComponent<T>();
-        }
+        public T GetComponent<T>() => gameObject.GetComponent<T>();
 
-        public T[] GetComponentsInChildren<T>()
-        {
-            return gameObject.Tree(false).SelectMany(g => g.components).OfType<T>().ToArray();
-        }
+        public T[] GetComponentsInChildren<T>() => gameObject.Tree(false).SelectMany(g => g.components).OfType<T>().ToArray();
     }
 }

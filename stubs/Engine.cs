@@ -1,4 +1,4 @@
-// Stand-in for the Unity player, for the host: the scene's roots, the frame step and the printed screen.
+// Unity stand-in.
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -20,10 +20,7 @@ namespace UnityEngine
             invokes.Clear();
         }
 
-        public static GameObject Find(string name)
-        {
-            return Objects(true).First(g => g.name == name);
-        }
+        public static GameObject Find(string name) => Objects(false).Concat(Objects(true)).First(g => g.name == name);
 
         public static void Click(string name, string method, string argument)
         {
@@ -32,10 +29,7 @@ namespace UnityEngine
                 Object.Call(obj, method, argument);
         }
 
-        internal static IEnumerable<GameObject> Objects(bool all)
-        {
-            return roots.ToList().SelectMany(r => r.gameObject.Tree(all));
-        }
+        internal static IEnumerable<GameObject> Objects(bool all) => roots.ToList().SelectMany(r => r.gameObject.Tree(all));
 
         public static void Step(params KeyCode[] keys)
         {
@@ -61,7 +55,7 @@ namespace UnityEngine
 
         public static string Show()
         {
-            StringBuilder screen = new StringBuilder();
+            var screen = new StringBuilder();
             foreach (GameObject root in roots.Select(r => r.gameObject))
                 Print(root, "", screen);
             return screen.ToString();
@@ -77,8 +71,7 @@ namespace UnityEngine
                 screen.Append(component switch
                 {
                     TMP_Text text => $" \"{text.text}\"",
-                    TMP_InputField field => $" [{field.text}_]",
-                    Image image when image.enabled => $" <{image.sprite?.name}>" + (image.color.Equals(Color.white) ? "" : " " + image.color),
+                    Image image when image.enabled => $" <{image.sprite?.name}>" + (image.color.r == 1f ? "" : $" {image.color.r}"),
                     Toggle toggle => toggle.isOn ? " [x]" : " [ ]",
                     Slider slider => $" {slider.value}",
                     _ => ""

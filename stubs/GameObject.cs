@@ -1,4 +1,4 @@
-// Stand-in for Unity's GameObject: components, activity with OnEnable/OnDisable, RequireComponent.
+// Unity stand-in.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,13 +17,10 @@ namespace UnityEngine
         }
 
         public bool activeSelf { get; private set; } = true;
-        public bool activeInHierarchy { get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
-        public Transform transform { get { return (Transform)components[0]; } }
+        public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+        public Transform transform => (Transform)components[0];
 
-        public T GetComponent<T>()
-        {
-            return components.OfType<T>().FirstOrDefault();
-        }
+        public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
         public T AddComponent<T>() where T : Component
         {
@@ -48,7 +45,7 @@ namespace UnityEngine
         public void SetActive(bool value)
         {
             bool wasActive = activeInHierarchy;
-            List<GameObject> tree = Tree(false).ToList();
+            var tree = Tree(false).ToList();
             activeSelf = value;
             if (wasActive != activeInHierarchy)
                 Send(value ? Tree(false).ToList() : tree, value ? "OnEnable" : "OnDisable");
@@ -69,7 +66,7 @@ namespace UnityEngine
 
         internal GameObject Copy(Dictionary<object, object> map)
         {
-            GameObject copy = new GameObject(name) { activeSelf = false };
+            var copy = new GameObject(name) { activeSelf = false };
             map[this] = copy;
             map[transform] = copy.transform;
             foreach (Component component in components.Skip(1))

@@ -1,4 +1,4 @@
-// Stand-in for Unity's Header: an inspector label.
+// Unity stand-in.
 namespace UnityEngine
 {
     public class HeaderAttribute : System.Attribute

@@ -1,13 +1,10 @@
-// Stand-in for Unity's Input: the keys down in this frame.
+// Unity stand-in.
 namespace UnityEngine
 {
     public static class Input
     {
         internal static KeyCode[] keys = new KeyCode[0];
 
-        public static bool GetKeyDown(KeyCode key)
-        {
-            return System.Array.IndexOf(keys, key) >= 0;
-        }
+        public static bool GetKeyDown(KeyCode key) => System.Array.IndexOf(keys, key) >= 0;
     }
 }

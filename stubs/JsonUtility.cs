@@ -1,4 +1,4 @@
-// Stand-in for Unity's JsonUtility: hands on to System.Text.Json, fields included.
+// Unity stand-in.
 using System.Text.Json;
 
 namespace UnityEngine
@@ -7,14 +7,8 @@ namespace UnityEngine
     {
         private static JsonSerializerOptions options = new JsonSerializerOptions { IncludeFields = true };
 
-        public static string ToJson(object obj)
-        {
-            return JsonSerializer.Serialize(obj, obj.GetType(), options);
-        }
+        public static string ToJson(object obj) => JsonSerializer.Serialize(obj, obj.GetType(), options);
 
-        public static T FromJson<T>(string json)
-        {
-            return JsonSerializer.Deserialize<T>(json, options);
-        }
+        public static T FromJson<T>(string json) => JsonSerializer.Deserialize<T>(json, options);
     }
 }

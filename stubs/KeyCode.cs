@@ -1,4 +1,4 @@
-// Stand-in for Unity's KeyCode: the keys the menus read.
+// Unity stand-in.
 namespace UnityEngine
 {
     public enum KeyCode

@@ -1,11 +1,8 @@
-// Stand-in for Unity's Mathf.
+// Unity stand-in.
 namespace UnityEngine
 {
     public static class Mathf
     {
-        public static int RoundToInt(float f)
-        {
-            return (int)System.Math.Round(f);
-        }
+        public static int RoundToInt(float f) => (int)System.Math.Round(f);
     }
 }

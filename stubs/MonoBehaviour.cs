@@ -1,4 +1,4 @@
-// Stand-in for Unity's MonoBehaviour (with Behaviour's enabled): Invoke by name after a delay.
+// Unity stand-in.
 namespace UnityEngine
 {
     public class MonoBehaviour : Component

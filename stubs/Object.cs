@@ -1,6 +1,5 @@
-// Stand-in for Unity's UnityEngine.Object: names, Instantiate (a copy of the prefab's tree), Destroy, FindObjectOfType.
+// Unity stand-in.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -15,8 +14,8 @@ namespace UnityEngine
         public static T Instantiate<T>(T original, Transform parent) where T : Object
         {
             Dictionary<object, object> map = new Dictionary<object, object>();
-            GameObject copy = ((original as GameObject) ?? ((Component)(object)original).gameObject).Copy(map);
-            foreach (KeyValuePair<object, object> pair in map.ToList())
+            var copy = ((original as GameObject) ?? ((Component)(object)original).gameObject).Copy(map);
+            foreach (var pair in map.ToList())
             {
                 if (pair.Key is Component)
                     CopyFields(pair.Key, pair.Value, map);
@@ -31,10 +30,7 @@ namespace UnityEngine
             ((GameObject)obj).transform.Siblings().Remove(((GameObject)obj).transform);
         }
 
-        public static T FindObjectOfType<T>() where T : Object
-        {
-            return Engine.Objects(false).SelectMany(g => g.components).OfType<T>().FirstOrDefault();
-        }
+        public static T FindObjectOfType<T>() where T : Object => Engine.Objects(false).SelectMany(g => g.components).OfType<T>().FirstOrDefault();
 
         internal static void Call(object target, string method, object argument)
         {
@@ -79,15 +75,7 @@ namespace UnityEngine
                 return copy;
             }
             object clone = Activator.CreateInstance(value.GetType());
-            if (value is IList list)
-            {
-                foreach (object item in list)
-                    ((IList)clone).Add(Clone(item, map));
-            }
-            else
-            {
-                CopyFields(value, clone, map);
-            }
+            CopyFields(value, clone, map);
             return clone;
         }
     }

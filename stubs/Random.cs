@@ -1,13 +1,8 @@
-// Stand-in for Unity's Random.
+// Unity stand-in.
 namespace UnityEngine
 {
     public static class Random
     {
-        private static System.Random random = new System.Random();
-
-        public static int Range(int minInclusive, int maxExclusive)
-        {
-            return random.Next(minInclusive, maxExclusive);
-        }
+        public static int Range(int minInclusive, int maxExclusive) => System.Random.Shared.Next(minInclusive, maxExclusive);
     }
 }

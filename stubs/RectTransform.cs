@@ -1,8 +1,8 @@
-// Stand-in for Unity's RectTransform.
+// Unity stand-in.
 namespace UnityEngine
 {
     public class RectTransform : Transform
     {
-        public Vector2 sizeDelta;
+        public Vector3 sizeDelta;
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Unity's RequireComponent: the component added with the one that requires it.
+// Unity stand-in.
 namespace UnityEngine
 {
     public class RequireComponent : System.Attribute

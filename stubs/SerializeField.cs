@@ -1,4 +1,4 @@
-// Stand-in for Unity's SerializeField: marks the fields a scene and Instantiate copy.
+// Unity stand-in.
 namespace UnityEngine
 {
     public class SerializeField : System.Attribute

@@ -1,4 +1,4 @@
-// Stand-in for Unity's Sprite: blank placeholder art known by its name.
+// Unity stand-in.
 namespace UnityEngine
 {
     public class Sprite : Object

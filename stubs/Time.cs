@@ -1,4 +1,4 @@
-// Stand-in for Unity's Time.
+// Unity stand-in.
 namespace UnityEngine
 {
     public static class Time

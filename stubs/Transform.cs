@@ -1,4 +1,4 @@
-// Stand-in for Unity's Transform: the hierarchy and positions; a HorizontalLayoutGroup places its children.
+// Unity stand-in.
 using System.Collections.Generic;
 using UnityEngine.UI;
 
@@ -29,19 +29,10 @@ namespace UnityEngine
             Siblings().Add(this);
         }
 
-        public Transform GetChild(int index)
-        {
-            return children[index];
-        }
+        public Transform GetChild(int index) => children[index];
 
-        public int GetSiblingIndex()
-        {
-            return Siblings().IndexOf(this);
-        }
+        public int GetSiblingIndex() => Siblings().IndexOf(this);
 
-        internal List<Transform> Siblings()
-        {
-            return parent == null ? Engine.roots : parent.children;
-        }
+        internal List<Transform> Siblings() => parent == null ? Engine.roots : parent.children;
     }
 }

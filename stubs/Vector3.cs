@@ -1,4 +1,4 @@
-// Stand-in for Unity's Vector3.
+// Unity stand-in.
 namespace UnityEngine
 {
     public struct Vector3
@@ -14,9 +14,6 @@ namespace UnityEngine
             this.z = z;
         }
 
-        public static Vector3 operator +(Vector3 a, Vector3 b)
-        {
-            return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
-        }
+        public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
     }
 }

@@ -1,25 +1,23 @@
-// Stand-in for Unity's UnityEvent: persistent listeners as a scene holds them (target, method, argument).
-using System.Collections.Generic;
-
+// Unity stand-in: one persistent listener, as a scene holds it.
 namespace UnityEngine.Events
 {
     public class UnityEvent
     {
-        [SerializeField] private List<Object> targets = new List<Object>();
-        [SerializeField] private List<string> methods = new List<string>();
-        [SerializeField] private List<object> arguments = new List<object>();
+        [SerializeField] private Object target;
+        [SerializeField] private string methodName;
+        [SerializeField] private object argument;
 
         public void AddPersistentListener(Object target, string methodName, object argument)
         {
-            targets.Add(target);
-            methods.Add(methodName);
-            arguments.Add(argument);
+            this.target = target;
+            this.methodName = methodName;
+            this.argument = argument;
         }
 
         public void Invoke()
         {
-            for (int i = 0; i < targets.Count; i++)
-                Object.Call(targets[i], methods[i], arguments[i]);
+            if (target != null)
+                Object.Call(target, methodName, argument);
         }
     }
 }

@@ -1,10 +1,7 @@
-// Stand-in for TextMeshPro's TMP_InputField: the text typed into it.
-using UnityEngine;
-
+// TextMeshPro stand-in.
 namespace TMPro
 {
-    public class TMP_InputField : MonoBehaviour
+    public class TMP_InputField : TMP_Text
     {
-        public string text;
     }
 }

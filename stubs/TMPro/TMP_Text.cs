@@ -1,4 +1,4 @@
-// Stand-in for TextMeshPro's TMP_Text.
+// TextMeshPro stand-in.
 using UnityEngine;
 
 namespace TMPro

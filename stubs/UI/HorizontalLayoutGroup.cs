@@ -1,4 +1,4 @@
-// Stand-in for Unity's HorizontalLayoutGroup: its children side by side, each sizeDelta.x + spacing after the last.
+// Unity stand-in.
 namespace UnityEngine.UI
 {
     public class HorizontalLayoutGroup : MonoBehaviour

@@ -1,4 +1,4 @@
-// Stand-in for Unity's UI Image.
+// Unity stand-in.
 namespace UnityEngine.UI
 {
     public class Image : MonoBehaviour

@@ -1,4 +1,4 @@
-// Stand-in for Unity's UI Slider.
+// Unity stand-in.
 namespace UnityEngine.UI
 {
     public class Slider : MonoBehaviour

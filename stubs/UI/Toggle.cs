@@ -1,4 +1,4 @@
-// Stand-in for Unity's UI Toggle.
+// Unity stand-in.
 namespace UnityEngine.UI
 {
     public class Toggle : MonoBehaviour

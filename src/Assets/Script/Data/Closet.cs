@@ -78,15 +78,11 @@ public class Closet
 
     public (int have, int total) GetItemCount(ICON_TYPE type)
     {
-        switch (type)
-        {
-            case ICON_TYPE.HIT:
-                return (haveHits.Count, (int)SE_HIT.COUNT);
-            case ICON_TYPE.SKIN:
-                return (haveSkins.Count, (int)SKIN_MEMBER.COUNT);
-            default:
-                return (haveIcons.Count, (int)USER_ICON.COUNT);
-        }
+        if (type == ICON_TYPE.HIT)
+            return (haveHits.Count, (int)SE_HIT.COUNT);
+        if (type == ICON_TYPE.SKIN)
+            return (haveSkins.Count, (int)SKIN_MEMBER.COUNT);
+        return (haveIcons.Count, (int)USER_ICON.COUNT);
     }
 
     public bool IsEquipCard(Card card)

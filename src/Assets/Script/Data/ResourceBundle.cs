@@ -2,13 +2,12 @@ using UnityEngine;
 
 public class ResourceBundle : MonoBehaviour
 {
-    [SerializeField] private Sprite[] icons;
     [SerializeField] private GearBundle[] gearBundles;
     [SerializeField] private Card[] cards;
 
     public Sprite GetIcon(string type, string id)
     {
-        return System.Array.Find(icons, icon => icon.name == $"{type}_{id}");
+        return Resources.Load<Sprite>($"{type}/{id}");
     }
 
     public GearBundle GetGearBundle(SKIN_MEMBER id)

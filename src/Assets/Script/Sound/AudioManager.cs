@@ -14,14 +14,12 @@ public class AudioManager : MonoBehaviour
         Card
     }
 
-    [SerializeField] private AudioClip[] seClips;
-
     public static AudioManager Instance { get { return Singleton<AudioManager>.Instance; } }
 
     public void PlaySe(SE se, bool isLoop)
     {
         AudioSource source = GetComponent<AudioSource>();
-        source.clip = seClips[(int)se];
+        source.clip = Resources.Load<AudioClip>($"se/{se}");
         source.loop = isLoop;
         source.Play();
     }

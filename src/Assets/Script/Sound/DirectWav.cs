@@ -3,14 +3,12 @@ using UnityEngine;
 [RequireComponent(typeof(AudioSource))]
 public class DirectWav : MonoBehaviour
 {
-    [SerializeField] private AudioClip[] hitClips;
-
     public void ChangeSE(SE_HIT hit)
     {
         if (hit == SE_HIT.RANDOM)
             hit = BundlePackage.closet.GetRandomHaveHit();
 
-        GetComponent<AudioSource>().clip = hitClips[(int)hit];
+        GetComponent<AudioSource>().clip = Resources.Load<AudioClip>($"hit/{hit}");
     }
 
     public void Play()

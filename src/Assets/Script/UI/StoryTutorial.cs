@@ -1,16 +1,4 @@
-using UnityEngine;
-
-public class StoryTutorial : MonoBehaviour
+public class StoryTutorial
 {
     public static bool isShowTutorial;
-
-    void OnEnable()
-    {
-        isShowTutorial = true;
-    }
-
-    void OnDisable()
-    {
-        isShowTutorial = false;
-    }
 }

@@ -10,6 +10,5 @@ public class SystemPopup : MonoBehaviour
     {
         messageText.text = message;
         popup.SetActive(true);
-        Debug.Log($"popup: {message}");
     }
 }
