@@ -1,7 +1,6 @@
 // Unity stand-in.
 using System.Collections.Generic;
 using System.Linq;
-using System.Text;
 using TMPro;
 using UnityEngine.UI;
 
@@ -53,33 +52,20 @@ namespace UnityEngine
             }
         }
 
-        public static string Show()
-        {
-            var screen = new StringBuilder();
-            foreach (GameObject root in roots.Select(r => r.gameObject))
-                Print(root, "", screen);
-            return screen.ToString();
-        }
+        public static string Show() => string.Concat(roots.Select(r => Print(r.gameObject, "")));
 
-        static void Print(GameObject obj, string indent, StringBuilder screen)
+        static string Print(GameObject obj, string indent)
         {
             if (!obj.activeSelf)
-                return;
-            screen.Append(indent + obj.name);
-            foreach (Component component in obj.components)
+                return "";
+            return indent + obj.name + string.Concat(obj.components.Select(component => component switch
             {
-                screen.Append(component switch
-                {
-                    TMP_Text text => $" \"{text.text}\"",
-                    Image image when image.enabled => $" <{image.sprite?.name}>" + (image.color.r == 1f ? "" : $" {image.color.r}"),
-                    Toggle toggle => toggle.isOn ? " [x]" : " [ ]",
-                    Slider slider => $" {slider.value}",
-                    _ => ""
-                });
-            }
-            screen.AppendLine();
-            foreach (Transform child in obj.transform.children)
-                Print(child.gameObject, indent + "  ", screen);
+                TMP_Text text => $" \"{text.text}\"",
+                Image image when image.enabled => $" <{image.sprite?.name}>" + (image.color.r == 1f ? "" : $" {image.color.r}"),
+                Toggle toggle => toggle.isOn ? " [x]" : " [ ]",
+                Slider slider => $" {slider.value}",
+                _ => ""
+            })) + "\n" + string.Concat(obj.transform.children.Select(c => Print(c.gameObject, indent + "  ")));
         }
     }
 }

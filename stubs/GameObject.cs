@@ -44,14 +44,14 @@ namespace UnityEngine
 
         public void SetActive(bool value)
         {
-            bool wasActive = activeInHierarchy;
+            if (value == activeSelf)
+                return;
             var tree = Tree(false).ToList();
             activeSelf = value;
-            if (wasActive != activeInHierarchy)
-                Send(value ? Tree(false).ToList() : tree, value ? "OnEnable" : "OnDisable");
+            Send(value ? Tree(false) : tree, value ? "OnEnable" : "OnDisable");
         }
 
-        internal static void Send(List<GameObject> objects, string message)
+        internal static void Send(IEnumerable<GameObject> objects, string message)
         {
             foreach (Component component in objects.SelectMany(g => g.components).ToList())
                 Call(component, message, null);

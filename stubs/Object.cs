@@ -9,11 +9,13 @@ namespace UnityEngine
 {
     public class Object
     {
+        const BindingFlags members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+
         public virtual string name { get; set; }
 
         public static T Instantiate<T>(T original, Transform parent) where T : Object
         {
-            Dictionary<object, object> map = new Dictionary<object, object>();
+            var map = new Dictionary<object, object>();
             var copy = ((original as GameObject) ?? ((Component)(object)original).gameObject).Copy(map);
             foreach (var pair in map.ToList())
             {
@@ -21,7 +23,7 @@ namespace UnityEngine
                     CopyFields(pair.Key, pair.Value, map);
             }
             copy.transform.SetParent(parent);
-            GameObject.Send(copy.Tree(false).ToList(), "OnEnable");
+            GameObject.Send(copy.Tree(false), "OnEnable");
             return (T)map[original];
         }
 
@@ -36,8 +38,7 @@ namespace UnityEngine
         {
             for (Type type = target.GetType(); type != null; type = type.BaseType)
             {
-                MethodInfo info = type.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-                    .FirstOrDefault(m => m.Name == method && m.GetParameters().Length == (argument == null ? 0 : 1));
+                MethodInfo info = type.GetMethods(members).FirstOrDefault(m => m.Name == method && m.GetParameters().Length == (argument == null ? 0 : 1));
                 if (info != null)
                 {
                     Type parameter = argument == null ? null : info.GetParameters()[0].ParameterType;
@@ -53,7 +54,7 @@ namespace UnityEngine
         {
             for (Type type = from.GetType(); type != null; type = type.BaseType)
             {
-                foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                foreach (FieldInfo field in type.GetFields(members))
                 {
                     if (field.IsPublic || field.IsDefined(typeof(SerializeField)))
                         field.SetValue(to, Clone(field.GetValue(from), map));
@@ -63,10 +64,8 @@ namespace UnityEngine
 
         static object Clone(object value, Dictionary<object, object> map)
         {
-            if (value is Object && map.TryGetValue(value, out object mapped))
-                return mapped;
             if (value == null || value is Object || value is string || value.GetType().IsValueType)
-                return value;
+                return value is Object && map.TryGetValue(value, out object mapped) ? mapped : value;
             if (value is Array array)
             {
                 Array copy = (Array)array.Clone();
