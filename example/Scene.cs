@@ -103,7 +103,7 @@ public static class Scene
         }
         else if (words[0] == "show")
         {
-            Console.Write(Engine.Show());
+            Console.Write(Engine.Show() + $"selected: {UIButton.selectedButton?.name}\n");
         }
         else if (words[0] == "type")
         {

@@ -26,11 +26,7 @@ namespace UnityEngine
         void Update()
         {
             while (playing != null && nextEvent < playing.events.Length && Time.time >= startTime + playing.events[nextEvent].time)
-            {
-                foreach (Component component in gameObject.components)
-                    Call(component, playing.events[nextEvent].functionName, null);
-                nextEvent++;
-            }
+                GameObject.Send(new[] { gameObject }, playing.events[nextEvent++].functionName);
         }
     }
 }

@@ -7,10 +7,7 @@ namespace UnityEngine
         public float volume = 1f;
         public bool loop;
 
-        public void Play()
-        {
-            PlayOneShot(clip);
-        }
+        public void Play() => PlayOneShot(clip);
 
         public void PlayOneShot(AudioClip clip)
         {
