@@ -1,4 +1,4 @@
-// Starts the menu scene with saved data in the folder named (default: save) and runs the commands read from standard input.
+// Builds the scene, saved data in args[0] (default save), and runs the commands read from standard input.
 using System;
 
 public static class Program

@@ -24,6 +24,7 @@ public static class Scene
         GameObject system = Node("SystemPopup"), popup = Node("Popup", system, false), nick = Node("NickName"), field = Node("NameField", nick, false), info = Node("UserInfo");
         Add<SystemPopup>(system, "popup", popup, "messageText", Add<TMP_Text>(popup));
         Add<NickName>(nick, "popup", field, "nameField", Add<TMP_InputField>(field));
+        Add<StoryTutorial>(Node("Tutorial", null, false));
 
         GearBundle[] gears = new GearBundle[8];
         for (SKIN_MEMBER skin = SKIN_MEMBER.DEFAULT; skin < SKIN_MEMBER.COUNT; skin++)

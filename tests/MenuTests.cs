@@ -103,10 +103,7 @@ public class MenuTests
     public void KeysWaitForDelayTutorialAndTopWindow()
     {
         Run("Closet OnOpenCloset", "RightArrow", "Return");
-        StoryTutorial.isShowTutorial = true;
-        Run("wait 0.3", "RightArrow", "Return");
-        StoryTutorial.isShowTutorial = false;
-        Assert.Contains("Closet", Run("EquipWindow OnOpenEquip", "wait 0.3", "LeftControl", "wait 0.4"));
+        Assert.Contains("Closet", Run("Tutorial SetActive true", "wait 0.3", "RightArrow", "Return", "Tutorial SetActive false", "EquipWindow OnOpenEquip", "wait 0.3", "LeftControl", "wait 0.4"));
         Assert.Equal(SE_HIT.CLAP, BundlePackage.closet.hitType);
     }
 
