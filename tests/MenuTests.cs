@@ -60,6 +60,7 @@ public class MenuTests
         Assert.Equal(SKIN_MEMBER.RED, BundlePackage.closet.skinID);
         Assert.Contains("se/Block", Run("Return"));
         Assert.Contains("se/Locked", Run("RightArrow", "Return"));
+        Run("LeftArrow", "LeftArrow", "LeftArrow", "Return", "GearPreview OnUpdateGearBrightness");
     }
 
     [Fact]

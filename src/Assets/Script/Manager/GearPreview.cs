@@ -104,6 +104,6 @@ public class GearPreview : MonoBehaviour
 
     public void OnUpdateGearBrightness()
     {
-        basements[(int)BundlePackage.closet.skinID].OnUpdateGearBrightness();
+        basements[(int)currentSkinID].OnUpdateGearBrightness();
     }
 }
