@@ -157,12 +157,12 @@ public class ClosetIconManager : UIButton
                 {
                     if (BundlePackage.closet.EquipItem(member))
                     {
-                        SKIN_MEMBER id2 = member;
+                        SKIN_MEMBER skin = member;
                         if (member == SKIN_MEMBER.RANDOM)
                         {
-                            id2 = Closet.randomSkinID;
+                            skin = Closet.randomSkinID;
                         }
-                        AudioManager.Instance.PlayVoice(BundlePackage.resourceBundle.GetGearBundle(id2).audio.equip);
+                        AudioManager.Instance.PlayVoice(BundlePackage.resourceBundle.GetGearBundle(skin).audio.equip);
 
                         UpdateEquip();
                     }

@@ -50,10 +50,10 @@ public class GearPreview : MonoBehaviour
         }
 
         var basement = basements[(int)skinID];
-        var basee = bases[(int)skinID].GetComponent<GearBase>();
+        var gearBase = bases[(int)skinID].GetComponent<GearBase>();
 
         basement.gameObject.SetActive(true);
-        basee.gameObject.SetActive(true);
+        gearBase.gameObject.SetActive(true);
 
         basement.Setup(isShowingGear);
         OnUpdateCircleNote();

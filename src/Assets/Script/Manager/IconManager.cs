@@ -118,7 +118,7 @@ public class IconManager : MenuWindow
         return ((USER_ICON[])System.Enum.GetValues(typeof(USER_ICON))).Where(id => id != USER_ICON.COUNT).ToList().ToArray();
     }
 
-    protected void UpdateEquip(string currendID)
+    protected void UpdateEquip(string currentID)
     {
         IconItem[] items = buttons.OfType<IconItem>().ToArray();
 
@@ -127,11 +127,11 @@ public class IconManager : MenuWindow
             button.SwitchEquip(false);
         }
 
-        items.FirstOrDefault(b => b.ID == currendID).SwitchEquip(true);
+        items.FirstOrDefault(b => b.ID == currentID).SwitchEquip(true);
 
         if (managerType == ICON_TYPE.ICON)
         {
-            BundlePackage.closet.EquipItem((USER_ICON)System.Enum.Parse(typeof(USER_ICON), currendID));
+            BundlePackage.closet.EquipItem((USER_ICON)System.Enum.Parse(typeof(USER_ICON), currentID));
             Singleton<UserInfo>.Instance.Setup();
         }
 

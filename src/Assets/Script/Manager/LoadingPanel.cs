@@ -23,14 +23,14 @@ public class LoadingPanel : MonoBehaviour
 
     public void Setup()
     {
-        var sheet = BundlePackage.user.selectedBundle;
+        var bundle = BundlePackage.user.selectedBundle;
 
         //bundle & info
-        backgroundImage.sprite = sheet.album;
-        titleText.text = sheet.info.title;
-        artistText.text = sheet.info.artist;
+        backgroundImage.sprite = bundle.album;
+        titleText.text = bundle.info.title;
+        artistText.text = bundle.info.artist;
 
-        levelPanel.Setup(sheet.sheet.level);
+        levelPanel.Setup(bundle.sheet.level);
 
         //gameMode
         int modeIndex = (int)BundlePackage.user.selectedBundle.sheet.mode + (BundlePackage.closet.gameMode == GAMEMODE.PLUS ? 4 : 0);
