@@ -75,7 +75,7 @@ public class GearPreview : MonoBehaviour
             previewNotes[i].SetNote(currentSkinID, i);
         }
 
-        basements[(int)currentSkinID].GetComponent<GearBack>().OnUpdateJudgeBar(currentSkinID);
+        basements[(int)currentSkinID].OnUpdateJudgeBar(currentSkinID);
     }
 
     public void OnUpdateCharacterShowCloset()

@@ -115,7 +115,7 @@ public class IconManager : MenuWindow
 
     USER_ICON[] GetIcons()
     {
-        return ((USER_ICON[])System.Enum.GetValues(typeof(USER_ICON))).Where(id => id != USER_ICON.COUNT).ToList().ToArray();
+        return ((USER_ICON[])System.Enum.GetValues(typeof(USER_ICON))).Where(id => id != USER_ICON.COUNT).ToArray();
     }
 
     protected void UpdateEquip(string currentID)
