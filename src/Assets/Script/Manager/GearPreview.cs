@@ -22,9 +22,9 @@ public class GearPreview : MonoBehaviour
             Destroy(pivotBasement.GetChild(0).gameObject);
             Destroy(pivotBase.GetChild(0).gameObject);
 
-            basements = new GearBack[8];
-            bases = new GameObject[8];
-            for (SKIN_MEMBER id = SKIN_MEMBER.DEFAULT; (int)id < 8; id++)
+            basements = new GearBack[(int)SKIN_MEMBER.COUNT];
+            bases = new GameObject[(int)SKIN_MEMBER.COUNT];
+            for (SKIN_MEMBER id = SKIN_MEMBER.DEFAULT; id < SKIN_MEMBER.COUNT; id++)
             {
                 basements[(int)id] = Instantiate(BundlePackage.resourceBundle.GetGearBundle(id).gearBasement, pivotBasement);
                 bases[(int)id] = Instantiate(BundlePackage.resourceBundle.GetGearBundle(id).gearBase, pivotBase).gameObject;
@@ -43,7 +43,7 @@ public class GearPreview : MonoBehaviour
 
         currentSkinID = skinID;
 
-        for (SKIN_MEMBER id = SKIN_MEMBER.DEFAULT; (int)id < 8; id++)
+        for (SKIN_MEMBER id = SKIN_MEMBER.DEFAULT; id < SKIN_MEMBER.COUNT; id++)
         {
             basements[(int)id].gameObject.SetActive(false);
             bases[(int)id].SetActive(false);
