@@ -33,7 +33,7 @@ public class LoadingPanel : MonoBehaviour
         levelPanel.Setup(bundle.sheet.level);
 
         //gameMode
-        int modeIndex = (int)BundlePackage.user.selectedBundle.sheet.mode + (BundlePackage.closet.gameMode == GAMEMODE.PLUS ? 4 : 0);
+        int modeIndex = (int)bundle.sheet.mode + (BundlePackage.closet.gameMode == GAMEMODE.PLUS ? 4 : 0);
         for (int i = 0; i < modePanels.Length; i++)
         {
             modePanels[i].SetActive(i == modeIndex);
